@@ -47,7 +47,8 @@ namespace Torvoza.Eip
         protected bool isQuerying = false;
 
         /// <summary>
-        /// 构造函数
+        /// Shared base for the goods analysis panels; the view subclasses build on it through
+        /// DoQuery and the background worker hooks.
         /// </summary>
         public BaseAnalysisView()
                 : base()

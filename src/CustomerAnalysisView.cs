@@ -68,10 +68,10 @@ namespace Torvoza.Eip
         {
             // The base call runs before the values are stored and StartQuery is called.
             base.DoQuery(goodsNo, colorID);
-            this.h = goodsNo;
+            this.GOODS_NO = goodsNo;
             // The "整款" choice (the whole style) is sent to the query as an empty colour, so this
             // sentinel text must match the colour picker's item exactly.
-            this.i = colorID == "整款" ? "" : colorID;
+            this.COLOR_ID = colorID == "整款" ? "" : colorID;
             StartQuery();
         }
 
@@ -85,7 +85,7 @@ namespace Torvoza.Eip
                 DataSet warehouse = this.bmsWarehouse.GetData().Copy();
                 // The filter text is passed only while "仅统计" is ticked; otherwise an empty string
                 // goes to the query, even if an item is still selected in the combo box.
-                DataSet lotNo = GoodsAnalysis.GetCustomerAnalysis(h, i, customers, warehouse, chkShowWarehouse.Checked, chkQueryByFilter.Checked ? cboFilterType.Text : "", GlobalObject.UserID);
+                DataSet lotNo = GoodsAnalysis.GetCustomerAnalysis(GOODS_NO, COLOR_ID, customers, warehouse, chkShowWarehouse.Checked, chkQueryByFilter.Checked ? cboFilterType.Text : "", GlobalObject.UserID);
                 e.Result = lotNo;
 
             }
@@ -260,7 +260,7 @@ namespace Torvoza.Eip
         {
             // Refresh needs a goods number from an earlier DoQuery call. Before that call, it
             // shows a prompt and does not query.
-            if (string.IsNullOrEmpty(this.h))
+            if (string.IsNullOrEmpty(this.GOODS_NO))
             {
                 XtraMessageBox.Show("请输入货号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -35,10 +35,10 @@ namespace Torvoza.Eip
         {
             base.DoQuery(goodsNo, colorID);
 
-            this.h = goodsNo;
+            this.GOODS_NO = goodsNo;
             // The whole-style choice "整款" is sent to the query as an empty colour so it covers
             // every colour of the style.
-            this.i = colorID == "整款" ? "" : colorID;
+            this.COLOR_ID = colorID == "整款" ? "" : colorID;
 
             StartQuery();
         }
@@ -52,7 +52,7 @@ namespace Torvoza.Eip
             try
             {
                 //读取数据
-                DataSet ds = GoodsAnalysis.GetFullChannelsAnalysis(this.h, this.i, GlobalObject.UserID);
+                DataSet ds = GoodsAnalysis.GetFullChannelsAnalysis(this.GOODS_NO, this.COLOR_ID, GlobalObject.UserID);
 
                 e.Result = ds;
             }

@@ -225,9 +225,8 @@ namespace Torvoza.Eip
             }
 
             // Only the selected tab's view closes the wait dialog; other views finishing in the
-            // background leave it open. If the selected page has no view, Controls[0] throws
-            // rather than yielding null.
-            string currentTabViewName = tabControl.SelectedTabPage.Controls[0]?.Name;
+            // background leave it open. A selected page without a view matches no view.
+            string currentTabViewName = tabControl.SelectedTabPage.Controls.Count > 0 ? tabControl.SelectedTabPage.Controls[0].Name : null;
             if (e.ViewName == currentTabViewName)
             {
                 CloseWaitMsg();
@@ -248,7 +247,7 @@ namespace Torvoza.Eip
                 return;
             }
 
-            string currentTabViewName = tabControl.SelectedTabPage.Controls[0]?.Name;
+            string currentTabViewName = tabControl.SelectedTabPage.Controls.Count > 0 ? tabControl.SelectedTabPage.Controls[0].Name : null;
             if (e.ViewName == currentTabViewName)
             {
                 CloseWaitMsg();

@@ -32,8 +32,8 @@ namespace Torvoza.Eip
         {
             base.DoQuery(goodsNo, colorID);
 
-            this.h = goodsNo;
-            this.i = colorID == "整款" ? "" : colorID;
+            this.GOODS_NO = goodsNo;
+            this.COLOR_ID = colorID == "整款" ? "" : colorID;
             StartQuery();
         }
 
@@ -41,7 +41,7 @@ namespace Torvoza.Eip
         {
             try
             {
-                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(h, i, deSalesAnalysisBegin.DateTime.Date, deSalesAnalysisEnd.DateTime.Date, Torvoza.Common.GlobalObject.UserID);
+                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(GOODS_NO, COLOR_ID, deSalesAnalysisBegin.DateTime.Date, deSalesAnalysisEnd.DateTime.Date, Torvoza.Common.GlobalObject.UserID);
 
                 e.Result = ds;
             }
@@ -206,7 +206,7 @@ namespace Torvoza.Eip
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(h))
+            if (string.IsNullOrEmpty(GOODS_NO))
             {
                 XtraMessageBox.Show("请输入货号", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
