@@ -121,9 +121,24 @@ namespace DevExpress.XtraEditors
 
     public static class XtraMessageBox
     {
+        /// <summary>A small modal box of its own: the text in a label, an OK button (the program asks for no other).</summary>
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, icon);
+            using (Form form = new Form())
+            {
+                form.Text = caption;
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.ClientSize = new Size(320, 110);
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.MinimizeBox = false;
+                form.MaximizeBox = false;
+                Label label = new Label { Name = "lblMessage", Text = text, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                Button ok = new Button { Name = "btnOK", Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                form.Controls.Add(label);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                return form.ShowDialog();
+            }
         }
     }
 
