@@ -160,7 +160,7 @@ namespace Torvoza.Eip
                 this.gvSalesData.Columns["TotalAmount"].DisplayFormat.FormatType = FormatType.Numeric;
                 this.gvSalesData.Columns["TotalAmount"].DisplayFormat.FormatString = "N2";
                 this.gvSalesData.Columns["TotalAmount"].SummaryItem.SummaryType = SummaryItemType.Sum;
-                this.gvSalesData.Columns["TotalAmount"].SummaryItem.DisplayFormat = "合计：{0:N2}";
+                this.gvSalesData.Columns["TotalAmount"].SummaryItem.DisplayFormat = this.haveRightBrowseDiscountPrice ? "合计：{0:N2}" : "合计：***";
 
                 this.gvSalesData.Columns["AmountRatio"].DisplayFormat.FormatType = FormatType.Numeric;
                 // Ratios and rates are fractions here too; only the amount column gets a footer
