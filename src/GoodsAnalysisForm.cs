@@ -493,8 +493,17 @@ namespace Torvoza.Eip
                 if (page.Controls.Count > 0 && page.Controls[0] is BaseAnalysisView view)
                 {
                     // Every loaded view is queried at once, not just the visible tab, so switching
-                    // tabs later shows finished data.
-                    view.DoQuery(goodsNo, color);
+                    // tabs later shows finished data. A DoQuery that throws takes the wait dialog
+                    // with it and leaves the error to Program's handler.
+                    try
+                    {
+                        view.DoQuery(goodsNo, color);
+                    }
+                    catch
+                    {
+                        CloseWaitMsg();
+                        throw;
+                    }
                 }
             }
         }
@@ -543,8 +552,9 @@ namespace Torvoza.Eip
                 {
                     view.GoodsNo = sltGoodsNo.Text.Trim();
                     // An empty string results when no colour is chosen, since Convert.ToString of
-                    // null gives empty.
-                    view.ColorID = Convert.ToString(cboColor.EditValue);
+                    // null gives empty; the whole style "整款" goes as empty too, as DoQuery sends it.
+                    string color = Convert.ToString(cboColor.EditValue);
+                    view.ColorID = color == "整款" ? "" : color;
                 }
             }
         }
