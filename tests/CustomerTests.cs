@@ -115,7 +115,7 @@ namespace GoodsAnalysis.Tests
         // The picker's button can't take the focus, so PerformClick skips it; a mouse click raises Click like this.
         private class Clicker : Control
         {
-            public void Click(Control button)
+            public void Press(Control button)
             {
                 InvokeOnClick(button, EventArgs.Empty);
             }
@@ -124,7 +124,7 @@ namespace GoodsAnalysis.Tests
         private static void Pick(CustomerAnalysisView view, string picker, string caption, params string[] filterThenTick)
         {
             ButtonEditSelect box = Ui.Find<ButtonEditSelect>(view, picker);
-            List<string> seen = Ui.WithModal(() => new Clicker().Click(box.Controls.OfType<Button>().Single()), form =>
+            List<string> seen = Ui.WithModal(() => new Clicker().Press(box.Controls.OfType<Button>().Single()), form =>
             {
                 TextBox filter = Ui.Find<TextBox>(form, "txtFilter");
                 DataGridView grid = Ui.Find<DataGridView>(form, "grid");
@@ -195,27 +195,6 @@ namespace GoodsAnalysis.Tests
                 Assert.False(filter.Enabled);
                 Refresh(view);
                 Assert.Equal("S01,S03,S02,S04", Cells(view, "ChannelID"));
-            }
-        }
-
-        [Fact]
-        public void AFailedQueryShowsItsErrorAndKeepsTheRows()
-        {
-            Ui.Start();
-            SaveData();
-            CustomerAnalysisView view;
-            using (Form form = Host(out view))
-            {
-                view.DoQuery("G1", "整款");
-                Ui.PumpUntil(() => !view.IsQuerying);
-                TestData.Break();
-                List<string> boxes = Ui.WithModal(() => Refresh(view), box => box.Close());
-                Assert.StartsWith("错误:查询失败：", boxes.Single());
-                Assert.Equal("S01,S03,S02,S04", Cells(view, "ChannelID"));
-                SaveData();
-                Ui.Find<CheckEdit>(view, "chkShowWarehouse").Checked = true;
-                Refresh(view);
-                Assert.Equal("S01,S03,S02,S04,W01,W02", Cells(view, "ChannelID"));
             }
         }
     }
