@@ -48,12 +48,8 @@ namespace GoodsAnalysis.Tests
 
         private static Form Host(out CustomerAnalysisView view)
         {
-            Form form = new Form { Size = new System.Drawing.Size(1100, 700) };
-            view = new CustomerAnalysisView { Dock = DockStyle.Fill };
-            form.Controls.Add(view);
-            form.Show();
-            Ui.Pump(100);
-            return form;
+            view = new CustomerAnalysisView();
+            return Ui.Host(view);
         }
 
         private static void Refresh(CustomerAnalysisView view)

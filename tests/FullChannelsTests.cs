@@ -40,11 +40,9 @@ namespace GoodsAnalysis.Tests
                 ds.Tables["UserRight"].Clear();
                 if (right) TestData.Grant(ds, TestData.AllRights);
                 TestData.Save(ds);
-                using (Form form = new Form { Size = new System.Drawing.Size(1100, 650) })
+                FullChannelsAnalysisView view = new FullChannelsAnalysisView();
+                using (Form form = Ui.Host(view))
                 {
-                    FullChannelsAnalysisView view = new FullChannelsAnalysisView { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    form.Show();
                     GridView channels = (GridView)Ui.Find<GridControl>(view, "dgChannelCount").MainView;
                     GridView data = (GridView)Ui.Find<GridControl>(view, "dgSalesData").MainView;
                     view.DoQuery("G1", "整款");

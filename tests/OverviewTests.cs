@@ -52,12 +52,10 @@ namespace GoodsAnalysis.Tests
             TestData.Grant(ds, rights.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
             TestData.Save(ds);
 
+            GoodsOverviewView view = new GoodsOverviewView();
             using (PictureServer server = new PictureServer())
-            using (Form form = new Form { Size = new Size(1100, 700) })
+            using (Form form = Ui.Host(view))
             {
-                GoodsOverviewView view = new GoodsOverviewView { Dock = DockStyle.Fill };
-                form.Controls.Add(view);
-                form.Show();
                 PictureEdit picture = Ui.Find<PictureEdit>(view, "picGoods");
                 Func<string, string> text = name => Regex.Replace(Ui.Find<LabelControl>(view, name).Text, @"\s+", " ").Trim();
 

@@ -53,12 +53,10 @@ namespace GoodsAnalysis.Tests
             TestData.Grant(ds, right);
             TestData.Save(ds);
 
+            RelatedAnalysisView view = new RelatedAnalysisView();
             using (PictureServer server = new PictureServer())
-            using (Form form = new Form { Size = new Size(1300, 800) })
+            using (Form form = Ui.Host(view))
             {
-                RelatedAnalysisView view = new RelatedAnalysisView { Dock = DockStyle.Fill };
-                form.Controls.Add(view);
-                form.Show();
                 Func<string, string> text = name => Regex.Replace(Ui.Find<LabelControl>(view, name).Text, @"\s+", " ").Trim();
                 Func<int, int> picture = n => PictureServer.Colour(view.Controls.Find("picGoods" + n, true).OfType<PictureBox>().SingleOrDefault()?.Image);
                 Func<int, string> row = n => string.Join(" | ", new[] { "Ranking", "GoodsInfo", "ListingInfo", "ShopInfo", "StockInfo", "Last7DaysAvgSales", "Last7DaysAvgDiscount", "RelatedBillCount", "RelatedSalesQty", "RelatedAmount" }.Select(c => text("lbl" + c + n)));

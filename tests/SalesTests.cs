@@ -30,11 +30,7 @@ namespace GoodsAnalysis.Tests
 
         private static SalesAnalysisView Open(Form form)
         {
-            SalesAnalysisView view = new SalesAnalysisView { Dock = DockStyle.Fill };
-            form.Size = new System.Drawing.Size(1100, 650);
-            form.Controls.Add(view);
-            form.Show();
-            Ui.Pump(100);
+            SalesAnalysisView view = (SalesAnalysisView)form.Controls[0];
             Ui.Find<DateEdit>(view, "deSalesAnalysisBegin").DateTime = TestData.Day(30);
             Ui.Find<DateEdit>(view, "deSalesAnalysisEnd").DateTime = TestData.Day(1);
             return view;
@@ -60,7 +56,7 @@ namespace GoodsAnalysis.Tests
         {
             Ui.Start();
             Save(TestData.AllRights);
-            using (Form form = new Form())
+            using (Form form = Ui.Host(new SalesAnalysisView()))
             {
                 SalesAnalysisView view = Open(form);
                 GridView grid = Grid(view);
@@ -104,7 +100,7 @@ namespace GoodsAnalysis.Tests
         {
             Ui.Start();
             Save(TestData.AllRights);
-            using (Form form = new Form())
+            using (Form form = Ui.Host(new SalesAnalysisView()))
             {
                 SalesAnalysisView view = Open(form);
                 var boxes = Ui.WithModal(() => Ui.Find<SimpleButton>(view, "btnRefresh").PerformClick(), box => box.Close());
@@ -122,7 +118,7 @@ namespace GoodsAnalysis.Tests
             foreach (string right in new[] { "BrowseDpPrice", "BrowseDiscountPrice" })
             {
                 Save(right);
-                using (Form form = new Form())
+                using (Form form = Ui.Host(new SalesAnalysisView()))
                 {
                     SalesAnalysisView view = Open(form);
                     GridView grid = Grid(view);

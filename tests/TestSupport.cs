@@ -115,6 +115,17 @@ namespace GoodsAnalysis.Tests
             return seen;
         }
 
+        /// <summary>Shows the view filling a form of its own, as a tab page holds it; disposing the form disposes it.</summary>
+        public static Form Host(Control view)
+        {
+            Form form = new Form { Size = new System.Drawing.Size(1300, 800) };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Pump(100);
+            return form;
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
