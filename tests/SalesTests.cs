@@ -52,7 +52,7 @@ namespace GoodsAnalysis.Tests
         }
 
         [Fact]
-        public void TheQueryShowsEachDayOfTheRangeInTheGridAndTheChart_AndRefreshQueriesTheNewDates()
+        public void TheQueryShowsEachDayOfTheRangeInTheGridAndTheScrollableChart_AndRefreshQueriesTheNewDates()
         {
             Ui.Start();
             Save(TestData.AllRights);
@@ -82,6 +82,9 @@ namespace GoodsAnalysis.Tests
                 SecondaryAxisY axis = Assert.IsType<SecondaryAxisY>(((LineSeriesView)line.View).AxisY);
                 Assert.Equal("折扣", axis.Title.Text);
                 Assert.Equal(new object[] { TestData.Day(30), TestData.Day(6) }, new[] { diagram.AxisX.VisualRange.MinValue, diagram.AxisX.VisualRange.MaxValue });
+                HScrollBar scrollBar = chart.Controls.OfType<HScrollBar>().Single(s => s.Visible);
+                scrollBar.Value = scrollBar.Maximum - scrollBar.LargeChange + 1;
+                Assert.Equal(new object[] { TestData.Day(25), TestData.Day(1) }, new[] { diagram.AxisX.VisualRange.MinValue, diagram.AxisX.VisualRange.MaxValue });
 
                 Ui.Find<DateEdit>(view, "deSalesAnalysisBegin").DateTime = TestData.Day(32);
                 Ui.Find<DateEdit>(view, "deSalesAnalysisEnd").DateTime = TestData.Day(31);
@@ -92,6 +95,7 @@ namespace GoodsAnalysis.Tests
                 Assert.Equal(Day(31) + "|5|500.00|500.00|1.00|5|" + 1m.ToString("P2"), Row(grid, 1));
                 Assert.Equal("合计：5", grid.GetFooterText("SalesQty"));
                 Assert.Equal(new object[] { TestData.Day(32), TestData.Day(31) }, new[] { diagram.AxisX.VisualRange.MinValue, diagram.AxisX.VisualRange.MaxValue });
+                Assert.False(scrollBar.Visible);
             }
         }
 

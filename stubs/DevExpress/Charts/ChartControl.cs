@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (the UI library can't be had): a chart control that draws its bound series with GDI+.
 // Bars for Bar series, lines for Line series (against a right-hand axis when the view's AxisY is a SecondaryAxisY),
-// over the X axis's visual range. Only the members the program uses.
+// over the X axis's visual range, with a scroll bar that moves it through the whole range when the diagram's
+// EnableAxisXScrolling is on. Only the members the program uses.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -50,11 +51,17 @@ namespace DevExpress.XtraCharts
             Color.FromArgb(79, 129, 189), Color.FromArgb(237, 125, 49), Color.FromArgb(112, 173, 71), Color.FromArgb(165, 105, 189)
         };
 
+        private readonly HScrollBar scrollBar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false, SmallChange = 1 };
+        /// <summary>The whole range's and the visual range's ends as last set to the scroll bar or by it.</summary>
+        private object[] synced = new object[4];
+
         public ChartControl()
         {
             Series = new SeriesCollection(this);
             BackColor = Color.White;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
+            scrollBar.ValueChanged += (sender, e) => ScrollTo(scrollBar.Value);
+            Controls.Add(scrollBar);
         }
 
         public SeriesCollection Series { get; }
@@ -116,16 +123,60 @@ namespace DevExpress.XtraCharts
             return Enumerable.Range(0, count + 1).Select(i => low + i * step).ToArray();
         }
 
+        /// <summary>
+        /// Shows the scroll bar, a day a step, where the X axis's visual range is a part of its whole range of dates;
+        /// a visual range set from outside (a new query) puts it back at that range.
+        /// </summary>
+        private void SyncScrollBar(XYDiagram diagram)
+        {
+            AxisRange whole = diagram.AxisX.WholeRange, visual = diagram.AxisX.VisualRange;
+            object[] ends = { whole.MinValue, whole.MaxValue, visual.MinValue, visual.MaxValue };
+            if (ends.SequenceEqual(synced))
+                return;
+            synced = ends;
+            if (!diagram.EnableAxisXScrolling || !(whole.MinValue is DateTime wholeMin) || !(whole.MaxValue is DateTime wholeMax)
+                || !(visual.MinValue is DateTime min) || !(visual.MaxValue is DateTime max))
+            {
+                scrollBar.Visible = false;
+                return;
+            }
+            int days = (int)(wholeMax - wholeMin).TotalDays;
+            int shown = (int)(max - min).TotalDays + 1;
+            int offset = (int)(min - wholeMin).TotalDays;
+            scrollBar.Visible = shown <= days && offset >= 0;
+            if (!scrollBar.Visible)
+                return;
+            scrollBar.Maximum = days;
+            scrollBar.LargeChange = shown;
+            scrollBar.Value = Math.Min(offset, days - shown + 1);
+        }
+
+        /// <summary>Moves the X axis's visual range, keeping its length, to start the given days after the whole range's start.</summary>
+        private void ScrollTo(int offset)
+        {
+            XYDiagram diagram = Diagram as XYDiagram;
+            if (diagram == null || !scrollBar.Visible)
+                return;
+            AxisRange visual = diagram.AxisX.VisualRange;
+            DateTime min = ((DateTime)diagram.AxisX.WholeRange.MinValue).AddDays(offset);
+            TimeSpan length = (DateTime)visual.MaxValue - (DateTime)visual.MinValue;
+            visual.MinValue = synced[2] = min;
+            visual.MaxValue = synced[3] = min + length;
+            Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             XYDiagram diagram = Diagram as XYDiagram;
             if (diagram == null)
                 return;
+            SyncScrollBar(diagram);
             Graphics g = e.Graphics;
             Font font = Font;
             int fontHeight = font.Height;
-            Rectangle area = Rectangle.FromLTRB(Padding.Left, Padding.Top, Width - Padding.Right, Height - Padding.Bottom);
+            Rectangle area = Rectangle.FromLTRB(Padding.Left, Padding.Top, Width - Padding.Right,
+                Height - Padding.Bottom - (scrollBar.Visible ? scrollBar.Height : 0));
 
             // Legend along the top, right-aligned.
             if (Series.Count > 0)
