@@ -28,12 +28,10 @@ namespace GoodsAnalysis.Tests
             TestData.Save(ds);
         }
 
-        private static SalesAnalysisView Open(Form form)
+        private static void Open(SalesAnalysisView view)
         {
-            SalesAnalysisView view = (SalesAnalysisView)form.Controls[0];
             Ui.Find<DateEdit>(view, "deSalesAnalysisBegin").DateTime = TestData.Day(30);
             Ui.Find<DateEdit>(view, "deSalesAnalysisEnd").DateTime = TestData.Day(1);
-            return view;
         }
 
         private static GridView Grid(Control view)
@@ -56,12 +54,19 @@ namespace GoodsAnalysis.Tests
         {
             Ui.Start();
             Save(TestData.AllRights);
-            using (Form form = Ui.Host(new SalesAnalysisView()))
+            // As the window does: the view makes its controls before a hidden page holds it, is queried there, then shown.
+            SalesAnalysisView view = new SalesAnalysisView { Dock = DockStyle.Fill };
+            view.CreateControl();
+            Panel page = new Panel { Visible = false };
+            page.Controls.Add(view);
+            using (Form form = Ui.Host(page))
             {
-                SalesAnalysisView view = Open(form);
+                Open(view);
                 GridView grid = Grid(view);
                 view.DoQuery("G1", "整款");
                 Ui.PumpUntil(() => grid.RowCount > 0 && !view.IsQuerying);
+                page.Show();
+                Ui.Pump(100);
 
                 Assert.Equal(30, grid.RowCount);
                 Assert.Equal("明细|销售数量|销售生意额|销售吊牌额|平均折扣|累计销售数量|日销量占比", string.Join("|", Fields.Select(f => grid.Columns[f].Caption)));
@@ -104,9 +109,10 @@ namespace GoodsAnalysis.Tests
         {
             Ui.Start();
             Save(TestData.AllRights);
-            using (Form form = Ui.Host(new SalesAnalysisView()))
+            SalesAnalysisView view = new SalesAnalysisView();
+            using (Form form = Ui.Host(view))
             {
-                SalesAnalysisView view = Open(form);
+                Open(view);
                 var boxes = Ui.WithModal(() => Ui.Find<SimpleButton>(view, "btnRefresh").PerformClick(), box => box.Close());
                 Ui.Pump(300);
 
@@ -122,9 +128,10 @@ namespace GoodsAnalysis.Tests
             foreach (string right in new[] { "BrowseDpPrice", "BrowseDiscountPrice" })
             {
                 Save(right);
-                using (Form form = Ui.Host(new SalesAnalysisView()))
+                SalesAnalysisView view = new SalesAnalysisView();
+                using (Form form = Ui.Host(view))
                 {
-                    SalesAnalysisView view = Open(form);
+                    Open(view);
                     GridView grid = Grid(view);
                     view.DoQuery("G1", "整款");
                     Ui.PumpUntil(() => grid.RowCount > 0 && !view.IsQuerying);

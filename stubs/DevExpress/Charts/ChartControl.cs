@@ -143,8 +143,9 @@ namespace DevExpress.XtraCharts
             int days = (int)(wholeMax - wholeMin).TotalDays;
             int shown = (int)(max - min).TotalDays + 1;
             int offset = (int)(min - wholeMin).TotalDays;
-            scrollBar.Visible = shown <= days && offset >= 0;
-            if (!scrollBar.Visible)
+            bool scrollable = shown <= days && offset >= 0;
+            scrollBar.Visible = scrollable;
+            if (!scrollable)
                 return;
             scrollBar.Maximum = days;
             scrollBar.LargeChange = shown;
