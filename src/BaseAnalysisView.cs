@@ -47,6 +47,11 @@ namespace Torvoza.Eip
         protected bool isQuerying = false;
 
         /// <summary>
+        /// A query asked for while a cancelled run was still busy; it starts when that run completes.
+        /// </summary>
+        private bool queryPending = false;
+
+        /// <summary>
         /// Shared base for the goods analysis panels; the view subclasses build on it through
         /// DoQuery and the background worker hooks.
         /// </summary>
@@ -85,16 +90,21 @@ namespace Torvoza.Eip
                     // RunWorkerCompleted still fires later and raises QueryCompleted for the
                     // cancelled run.
                     isQuerying = false;
+                    queryPending = false;
                     return;
                 }
 
                 isQuerying = true;
 
-                // If the worker is still busy from a cancelled run, no new run starts, yet
-                // isQuerying stays true until that earlier run completes.
+                // If the worker is still busy from a cancelled run, the new run starts when that
+                // earlier run completes.
                 if (!backgroundWorker.IsBusy)
                 {
                     backgroundWorker.RunWorkerAsync();
+                }
+                else
+                {
+                    queryPending = true;
                 }
             }
             catch (Exception ex)
@@ -119,12 +129,21 @@ namespace Torvoza.Eip
         {
             try
             {
+                // A query asked for while this cancelled run was busy starts now, and the
+                // cancelled run is not reported.
+                if (queryPending)
+                {
+                    queryPending = false;
+                    backgroundWorker.RunWorkerAsync();
+                    return;
+                }
+
                 // Cleared first so IsQuerying reads false inside QueryCompleted and ErrorOccurred
                 // handlers.
                 isQuerying = false;
 
-                // Cancellation is not checked here, so a cancelled run is reported as completed
-                // like any other.
+                // Cancellation is not checked here, so a cancelled run with no query asked for
+                // since is reported as completed like any other.
                 if (e.Error != null)
                 {
                     OnErrorOccurred(e.Error.Message);

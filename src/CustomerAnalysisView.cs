@@ -59,6 +59,14 @@ namespace Torvoza.Eip
         private CheckEdit chkShowWarehouse;
         private ComboBox cboFilterType;
         private System.ComponentModel.IContainer components = null;
+
+        // The query's choices, read from the controls on the UI thread when it starts; the worker
+        // thread reads these, not the controls.
+        private DataSet queryCustomers;
+        private DataSet queryWarehouses;
+        private bool queryShowWarehouse;
+        private string queryFilterType;
+
         public CustomerAnalysisView()
         {
             InitializeComponent();
@@ -75,17 +83,24 @@ namespace Torvoza.Eip
             StartQuery();
         }
 
+        protected override void StartQuery()
+        {
+            // The selections are copied before the query runs on the worker thread, so the
+            // query gets its own DataSets rather than the live ones the controls own.
+            queryCustomers = this.bmsCustomer.GetData().Copy();
+            queryWarehouses = this.bmsWarehouse.GetData().Copy();
+            queryShowWarehouse = chkShowWarehouse.Checked;
+            // The filter text is passed only while "仅统计" is ticked; otherwise an empty string
+            // goes to the query, even if an item is still selected in the combo box.
+            queryFilterType = chkQueryByFilter.Checked ? cboFilterType.Text : "";
+            base.StartQuery();
+        }
+
         protected override void BackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
             {
-                // The selections are copied before the query runs on the worker thread, so the
-                // query gets its own DataSets rather than the live ones the controls own.
-                DataSet customers = this.bmsCustomer.GetData().Copy();
-                DataSet warehouse = this.bmsWarehouse.GetData().Copy();
-                // The filter text is passed only while "仅统计" is ticked; otherwise an empty string
-                // goes to the query, even if an item is still selected in the combo box.
-                DataSet lotNo = GoodsAnalysis.GetCustomerAnalysis(GOODS_NO, COLOR_ID, customers, warehouse, chkShowWarehouse.Checked, chkQueryByFilter.Checked ? cboFilterType.Text : "", GlobalObject.UserID);
+                DataSet lotNo = GoodsAnalysis.GetCustomerAnalysis(GOODS_NO, COLOR_ID, queryCustomers, queryWarehouses, queryShowWarehouse, queryFilterType, GlobalObject.UserID);
                 e.Result = lotNo;
 
             }

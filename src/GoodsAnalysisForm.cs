@@ -523,8 +523,12 @@ namespace Torvoza.Eip
                     // Switching onto a view that is still running reopens the wait dialog, which
                     // that view's completion then closes.
                     ShowWaitMsg("正在查询数据，请稍候...");
+                    return;
                 }
             }
+            // A tab whose view has its data, or that holds no view, has nothing to wait for, so a
+            // dialog left open for the tab before closes; no completion would close it here.
+            CloseWaitMsg();
         }
 
         /// <summary>

@@ -22,6 +22,8 @@ namespace Torvoza.Eip
         #region 属性
         private string _GoodsNo;
         private string _ColorID;
+        // The picture worker of the latest query; an earlier query's picture is not shown.
+        private BackgroundWorker backWorkShopPicture;
         #endregion
 
         #region 构造函数
@@ -196,6 +198,11 @@ namespace Torvoza.Eip
                         // 0.85 shows as 85.00 percent.
                         lblDiscountRate.Text = AccessRightManager.IsHaveRight("BrowseDiscountPrice") ? discountRate.ToString("P2") : "***";
                     }
+                    // Labels of rows past this answer's are emptied, so no figure of an earlier
+                    // query stays.
+                    for (int i = ds.Tables["SalesTrend"].Rows.Count + 1; this.tlyBusinessInfo.Controls.Find("lblTimeRange" + i, true).Length > 0; i++)
+                        foreach (string name in new[] { "lblTimeRange", "lblSalesQuantity", "lblSalesAmount", "lblDiscountRate" })
+                            this.tlyBusinessInfo.Controls.Find(name + i, true)[0].Text = "";
                 }
             }
             catch (Exception ex)
@@ -272,7 +279,7 @@ namespace Torvoza.Eip
         {
             // Creates a new worker for each query, separate from the base class worker, so the
             // picture does not hold up the figures.
-            BackgroundWorker backWorkShopPicture = new BackgroundWorker();
+            backWorkShopPicture = new BackgroundWorker();
             backWorkShopPicture.DoWork += new DoWorkEventHandler(backWorkShopPicture_DoWork);
             backWorkShopPicture.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backWorkShopPicture_RunWorkerCompleted);
             backWorkShopPicture.RunWorkerAsync(new string[] { goodsNo, colorID });
@@ -285,8 +292,15 @@ namespace Torvoza.Eip
         /// <param name="e"></param>
         private void backWorkShopPicture_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A load of an earlier query that ends after a later one's is dropped, so the picture
+            // shown is always that of the goods queried last.
+            if (sender != backWorkShopPicture)
+            {
+                (e.Result as Image)?.Dispose();
+                return;
+            }
             // A null result means that no picture was found or that the load failed. In either
-            // case the old picture is cleared.
+            // case the old picture is cleared and freed.
             if (e.Result != null)
             {
                 //先释放图片文件
@@ -295,10 +309,11 @@ namespace Torvoza.Eip
 
                 Image img = (Image)e.Result;
                 //居中显示
-                Size size = new Size(this.picGoods.Width, this.picGoods.Height);
-                // Scales to the control's current size. A second Bitmap is copied from the scaled
-                // one so the shown image does not depend on the source, and the source can then be
-                // disposed.
+                float scale = Math.Min((float)this.picGoods.Width / img.Width, (float)this.picGoods.Height / img.Height);
+                Size size = new Size(Math.Max(1, (int)(img.Width * scale)), Math.Max(1, (int)(img.Height * scale)));
+                // Scales to fit the control's current size, keeping the picture's proportions so
+                // Zoom shows it undistorted. A second Bitmap is copied from the scaled one so the
+                // shown image does not depend on the source, and the source can then be disposed.
                 using (Image tmpimg = new Bitmap(img, size))
                 {
                     this.picGoods.Image = new Bitmap(tmpimg);
@@ -307,6 +322,8 @@ namespace Torvoza.Eip
             }
             else
             {
+                if (picGoods.Image != null)
+                    picGoods.Image.Dispose();
                 this.picGoods.Image = null;
             }
         }

@@ -89,7 +89,7 @@ namespace Torvoza.Eip
             tableLayoutPanel1.RowStyles[0].Height = 50;
 
             // 设置其他行的高度
-            for (int i = 1; i < tableLayoutPanel1.RowCount - 2; i++)
+            for (int i = 1; i < tableLayoutPanel1.RowCount; i++)
             {
                 if (tableLayoutPanel1.RowStyles[i] != null)
                 {
@@ -482,7 +482,7 @@ namespace Torvoza.Eip
                 var image = result.Image;
 
                 // The box may have been disposed by a newer query's refresh while this load was
-                // running. Writing to it then would throw.
+                // running. Writing to it then would throw, so the image is only freed.
                 if (image != null && !item.PictureBox.IsDisposed)
                 {
                     // The previous image is disposed before replacement, because the PictureBox
@@ -493,13 +493,20 @@ namespace Torvoza.Eip
                     }
 
                     // 创建缩略图
-                    Size thumbnailSize = new Size(item.PictureBox.Width, item.PictureBox.Height);
+                    // The thumbnail fits the box with the picture's proportions kept, so Zoom shows
+                    // it undistorted.
+                    float scale = Math.Min((float)item.PictureBox.Width / image.Width, (float)item.PictureBox.Height / image.Height);
+                    Size thumbnailSize = new Size(Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale)));
                     using (var thumbnail = new Bitmap(image, thumbnailSize))
                     {
                         item.PictureBox.Image = new Bitmap(thumbnail);
                     }
 
                     image.Dispose(); // 释放原始图片
+                }
+                else
+                {
+                    image?.Dispose();
                 }
             }
 

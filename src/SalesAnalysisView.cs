@@ -20,6 +20,11 @@ namespace Torvoza.Eip
         private bool haveRightBrowseDiscountPrice = false;
         private bool haveRightBrowseDpPrice = false;
 
+        // The dates of the query, read from the date boxes on the UI thread when it starts; the
+        // worker thread reads these, not the controls.
+        private DateTime queryBegin;
+        private DateTime queryEnd;
+
         public SalesAnalysisView()
         {
             InitializeComponent();
@@ -37,11 +42,18 @@ namespace Torvoza.Eip
             StartQuery();
         }
 
+        protected override void StartQuery()
+        {
+            queryBegin = deSalesAnalysisBegin.DateTime.Date;
+            queryEnd = deSalesAnalysisEnd.DateTime.Date;
+            base.StartQuery();
+        }
+
         protected override void BackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
-                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(GOODS_NO, COLOR_ID, deSalesAnalysisBegin.DateTime.Date, deSalesAnalysisEnd.DateTime.Date, Torvoza.Common.GlobalObject.UserID);
+                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(GOODS_NO, COLOR_ID, queryBegin, queryEnd, Torvoza.Common.GlobalObject.UserID);
 
                 e.Result = ds;
             }
@@ -142,7 +154,10 @@ namespace Torvoza.Eip
                 series2.DataSource = ds.Tables[0];
                 series2.ArgumentDataMember = "SaleDate";
                 series2.ValueDataMembers.AddRange(new string[] { "DiscountRate" });
-                this.chartSalesAnalysis.Series.Add(series2);
+                // The discount line shows only to a user who may see discounts, as the grid masks
+                // them.
+                if (haveRightBrowseDiscountPrice)
+                    this.chartSalesAnalysis.Series.Add(series2);
 
                 XYDiagram diagram = this.chartSalesAnalysis.Diagram as XYDiagram;
                 diagram.SecondaryAxesY.Clear();

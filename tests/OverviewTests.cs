@@ -28,10 +28,12 @@ namespace GoodsAnalysis.Tests
             DataSet ds = TestData.Empty();
             ds.Tables["Goods"].Rows.Add("G1", "风衣", "FY", "品牌甲", "外套", "春", 2025, 200m, TestData.Day(59));
             ds.Tables["Goods"].Rows.Add("G2", "长裤", "CK", "品牌乙", "裤", "秋", 2024, 150m, TestData.Day(0));
+            ds.Tables["Goods"].Rows.Add("G3", "衬衫", "CS", "品牌乙", "上衣", "夏", 2024, 100m, TestData.Day(0));
             ds.Tables["GoodsColor"].Rows.Add("G1", "C1", "黑");
             ds.Tables["GoodsColor"].Rows.Add("G1", "C2", "白");
             ds.Tables["GoodsPicture"].Rows.Add("G1", "C1", "red.png");
             ds.Tables["GoodsPicture"].Rows.Add("G1", "C2", "blue.png");
+            ds.Tables["GoodsPicture"].Rows.Add("G3", "C1", "late.png");
             foreach (string shop in new[] { "S1", "S2", "S3" })
                 ds.Tables["Customer"].Rows.Add(shop, shop);
             ds.Tables["Warehouse"].Rows.Add("W1", "总仓");
@@ -67,6 +69,8 @@ namespace GoodsAnalysis.Tests
                 Assert.Equal(shown("Agoods_Year", "2025"), text("lblYear"));
                 Assert.Equal(shown("BrowseDpPrice", "200"), text("lblUnitPrice"));
                 Ui.PumpUntil(() => !view.IsQuerying && PictureServer.Colour(picture.Image) == Color.Red.ToArgb());
+                // The picture keeps its proportions (40 × 60) in the box.
+                Assert.Equal(40.0 / 60, (double)picture.Image.Width / picture.Image.Height, 1);
                 // whole style: 15 sold of 33 bought, tag 3000; stock 17 + 7 + 3 in transit; 6 sold in the last 7 days in S1, S2
                 Assert.Equal("铺店数：3 周动销店数：2", text("lblShopAllocation"));
                 Assert.Equal("在仓库存：17 在店库存：7 在途库存：3", text("lblStockDistribution"));
@@ -84,8 +88,13 @@ namespace GoodsAnalysis.Tests
                     new[] { "lblStockTotal", "lblSalesQtyTotal", "lblSalesAmountTotal", "lblSalesDiscount", "lblSalesUnitPrice", "lblPurchaseQtyTotal", "lblSellOutRate", "lblLast7SalesPerDay", "lblTurnoverDays" }.Select(text));
                 AssertTrend(view, money, "近3天 2 340 0.85", "近7天 5 820 0.82", "近14天 5 820 0.82", "近30天 9 1420 0.7889", "累计 9 1420 0.7889");
 
+                // G3's picture comes only after G2, queried next, is shown without one: it stays without.
+                view.DoQuery("G3", "整款");
+                Ui.PumpUntil(() => !view.IsQuerying);
                 view.DoQuery("G2", "整款");
                 Ui.PumpUntil(() => !view.IsQuerying && picture.Image == null);
+                Ui.Pump(1500);
+                Assert.Null(picture.Image);
                 Assert.Equal("G2 长裤 1", text("lblGoods_No") + " " + text("lblGoods_Name") + " " + text("lblListingDays"));
                 Assert.Equal("0 0.00%", text("lblSalesQtyTotal") + " " + text("lblSellOutRate"));
             }
@@ -103,7 +112,10 @@ namespace GoodsAnalysis.Tests
         }
     }
 
-    /// <summary>Serves red.png and blue.png (one colour each) on the test config's PictureUrl; any other name is 404.</summary>
+    /// <summary>
+    /// Serves red.png and blue.png (one colour each, 40 × 60) on the test config's PictureUrl, and late.png (red) after
+    /// 800 ms; any other name is 404.
+    /// </summary>
     sealed class PictureServer : IDisposable
     {
         private readonly HttpListener http = new HttpListener();
@@ -120,9 +132,11 @@ namespace GoodsAnalysis.Tests
                     {
                         HttpListenerContext call = http.GetContext();
                         string name = call.Request.Url.AbsolutePath.Trim('/');
-                        if (name == "red.png" || name == "blue.png")
+                        if (name == "late.png")
+                            Thread.Sleep(800);
+                        if (name == "red.png" || name == "blue.png" || name == "late.png")
                         {
-                            byte[] png = Png(name == "red.png" ? Color.Red : Color.Blue);
+                            byte[] png = Png(name == "blue.png" ? Color.Blue : Color.Red);
                             call.Response.ContentType = "image/png";
                             call.Response.OutputStream.Write(png, 0, png.Length);
                         }

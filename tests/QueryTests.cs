@@ -62,6 +62,14 @@ namespace GoodsAnalysis.Tests
                 Assert.Null(Wait());
                 tabs.SelectedTabPage = tabs.TabPages[1];
                 Assert.True(Wait().Visible);
+                // A tab whose view has its data, or that holds none, takes it away.
+                foreach (int other in new[] { 0, 3 })
+                {
+                    tabs.SelectedTabPage = tabs.TabPages[other];
+                    Assert.Null(Wait());
+                    tabs.SelectedTabPage = tabs.TabPages[1];
+                    Assert.True(Wait().Visible);
+                }
                 Ui.PumpUntil(() => Wait() == null);
                 Assert.False(views[1].IsQuerying);
             }

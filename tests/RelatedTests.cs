@@ -63,6 +63,8 @@ namespace GoodsAnalysis.Tests
 
                 view.DoQuery("A", "整款");
                 Ui.PumpUntil(() => !view.IsQuerying && picture(1) == Color.Red.ToArgb() && picture(3) == Color.Red.ToArgb());
+                Image shown = view.Controls.Find("picGoods1", true).OfType<PictureBox>().Single().Image;
+                Assert.Equal(40.0 / 60, (double)shown.Width / shown.Height, 1);
                 Assert.Equal($"1 | 货号：B 品名：衬衫 颜色：蓝 吊牌价：{price("150")} | 上货日期：{TestData.Day(30)} 上市天数：31 | 铺店数：2 周动销店数：3"
                     + $" | 在仓库存：8 在店库存：2 在途：1 采购欠数：5 | 0.57 | {money("0.875")} | 3 | 4 | {money("540")}", row(1));
                 Assert.Equal($"2 | 货号：C 品名：袜子 颜色：白 吊牌价：{price("100")} | 上货日期：{TestData.Day(10)} 上市天数：11 | 铺店数：0 周动销店数：2"

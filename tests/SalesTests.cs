@@ -142,6 +142,9 @@ namespace GoodsAnalysis.Tests
                     Assert.Equal(Day(29) + (dp ? "||***||***|2|" : "|||***||2|"), Row(grid, 1));
                     Assert.Equal(dp ? "合计：7|合计：***|合计：700.00" : "合计：7|合计：570.00|合计：***",
                         string.Join("|", Fields.Skip(1).Take(3).Select(f => grid.GetFooterText(f))));
+                    // The chart draws the discount line only with the right to see discounts.
+                    Assert.Equal(dp ? "SalesQty" : "SalesQty DiscountRate",
+                        string.Join(" ", Ui.Find<ChartControl>(view, "chartSalesAnalysis").Series.Select(s => s.ValueDataMembers.Single())));
                 }
             }
         }
