@@ -194,8 +194,6 @@ namespace Torvoza.Eip
             if (ds == null || ds.Tables.Count == 0) return;
 
             RefreshTableContent();
-
-            RefreshTableContent();
             
             // 检查权限
             bool haveListPriceRight = AccessRightManager.IsHaveRight("BrowseDpPrice");
@@ -259,12 +257,12 @@ namespace Torvoza.Eip
                         tableLayoutPanel1.Controls.Add(lblGoodsInfo, GetColumnIndex("lblGoodsInfoTitle") + 1, rowIndex);
                     }
                     
-                    var shopInfo = "货号："+ ConvertService.ConvertToString(row["Goods_No"]).Trim() + "\n\r" +
+                    var goodsInfo = "货号："+ ConvertService.ConvertToString(row["Goods_No"]).Trim() + "\n\r" +
                         "品名："+ ConvertService.ConvertToString(row["Goods_Name"]).Trim() + "\n\r" +
                         "颜色："+ ConvertService.ConvertToString(row["Color"]).Trim() + "\n\r" +
                         "吊牌价："+ (haveListPriceRight ? ConvertService.ConvertToString(row["UnitPrice"]).Trim() : "***");
                     
-                    lblGoodsInfo.Text = shopInfo;
+                    lblGoodsInfo.Text = goodsInfo;
 
                     // 上市信息
                     var lblListingInfo = tableLayoutPanel1.Controls.Find($"lblListingInfo{i + 1}", true).FirstOrDefault() as LabelControl;
@@ -286,9 +284,9 @@ namespace Torvoza.Eip
                         tableLayoutPanel1.Controls.Add(lblShopInfo, GetColumnIndex("lblShopInfoTitle"), rowIndex);
                     }
 
-                    var shopInfoText = "铺店数："+ ConvertService.ConvertToString(row["ShopCount"]).Trim() + "\n\r" +
+                    var shopInfo = "铺店数："+ ConvertService.ConvertToString(row["ShopCount"]).Trim() + "\n\r" +
                                    "周动销店数："+ ConvertService.ConvertToString(row["WeeklySalesShops"]).Trim();
-                    lblShopInfo.Text = shopInfoText;
+                    lblShopInfo.Text = shopInfo;
 
                     // 库存分布
                     var lblStockInfo = tableLayoutPanel1.Controls.Find($"lblStockInfo{i + 1}", true).FirstOrDefault() as LabelControl;
