@@ -75,8 +75,8 @@ namespace Torvoza.Eip
                 return;
             }
 
-            DataSet table = e.Result as DataSet;
-            if (table != null) this.LoadData(table);
+            DataSet ds = e.Result as DataSet;
+            if (ds != null) this.LoadData(ds);
 
             base.BackgroundWorker_RunWorkerCompleted(sender, e);
         }

@@ -23,7 +23,7 @@ namespace Torvoza.Eip
         private string _GoodsNo;
         private string _ColorID;
         // The picture worker of the latest query; an earlier query's picture is not shown.
-        private BackgroundWorker backWorkShopPicture;
+        private BackgroundWorker backWorkShowPicture;
         #endregion
 
         #region 构造函数
@@ -107,7 +107,7 @@ namespace Torvoza.Eip
                 this.lblListingDays.Text = dayDif.ToString();
             }
             //2.加载商品图片
-            BackgroupShowPicture(_GoodsNo, _ColorID);
+            BackgroundShowPicture(_GoodsNo, _ColorID);
             // Starts the summary query after the picture worker has been launched, so both run at
             // the same time. Both end on the UI thread through their completed handlers.
             StartQuery();
@@ -275,14 +275,14 @@ namespace Torvoza.Eip
         /// </summary>
         /// <param name="goodsNo"></param>
         /// <param name="colorID"></param>
-        private void BackgroupShowPicture(string goodsNo, string colorID)
+        private void BackgroundShowPicture(string goodsNo, string colorID)
         {
             // Creates a new worker for each query, separate from the base class worker, so the
             // picture does not hold up the figures.
-            backWorkShopPicture = new BackgroundWorker();
-            backWorkShopPicture.DoWork += new DoWorkEventHandler(backWorkShopPicture_DoWork);
-            backWorkShopPicture.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backWorkShopPicture_RunWorkerCompleted);
-            backWorkShopPicture.RunWorkerAsync(new string[] { goodsNo, colorID });
+            backWorkShowPicture = new BackgroundWorker();
+            backWorkShowPicture.DoWork += new DoWorkEventHandler(backWorkShowPicture_DoWork);
+            backWorkShowPicture.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backWorkShowPicture_RunWorkerCompleted);
+            backWorkShowPicture.RunWorkerAsync(new string[] { goodsNo, colorID });
         }
 
         /// <summary>
@@ -290,11 +290,11 @@ namespace Torvoza.Eip
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void backWorkShopPicture_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void backWorkShowPicture_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A load of an earlier query that ends after a later one's is dropped, so the picture
             // shown is always that of the goods queried last.
-            if (sender != backWorkShopPicture)
+            if (sender != backWorkShowPicture)
             {
                 (e.Result as Image)?.Dispose();
                 return;
@@ -333,7 +333,7 @@ namespace Torvoza.Eip
         /// </summary> 
         /// <param name="sender">事件发送者</param> 
         /// <param name="e">提供事件数据</param> 
-        private void backWorkShopPicture_DoWork(object sender, DoWorkEventArgs e)
+        private void backWorkShowPicture_DoWork(object sender, DoWorkEventArgs e)
         {
             // All exceptions are swallowed, which leaves e.Result null. The completed handler then
             // clears the picture instead of failing.
@@ -383,11 +383,11 @@ namespace Torvoza.Eip
         /// </summary>
         private int GetColumnIndex(string titleControlName)
         {
-            var aa = this.tlyBusinessInfo.Controls.Find(titleControlName, true);
-            if (aa.Length > 0)
+            var titles = this.tlyBusinessInfo.Controls.Find(titleControlName, true);
+            if (titles.Length > 0)
             {
-                return this.tlyBusinessInfo.GetColumn(aa[0]);
-            };
+                return this.tlyBusinessInfo.GetColumn(titles[0]);
+            }
             return -1;
         }
 
