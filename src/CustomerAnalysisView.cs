@@ -100,9 +100,7 @@ namespace Torvoza.Eip
         {
             try
             {
-                DataSet lotNo = GoodsAnalysis.GetCustomerAnalysis(GOODS_NO, COLOR_ID, queryCustomers, queryWarehouses, queryShowWarehouse, queryFilterType, GlobalObject.UserID);
-                e.Result = lotNo;
-
+                e.Result = GoodsAnalysis.GetCustomerAnalysis(GOODS_NO, COLOR_ID, queryCustomers, queryWarehouses, queryShowWarehouse, queryFilterType, GlobalObject.UserID);
             }
             catch (Exception ex)
             {

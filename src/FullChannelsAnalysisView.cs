@@ -52,9 +52,7 @@ namespace Torvoza.Eip
             try
             {
                 //读取数据
-                DataSet ds = GoodsAnalysis.GetFullChannelsAnalysis(this.GOODS_NO, this.COLOR_ID, GlobalObject.UserID);
-
-                e.Result = ds;
+                e.Result = GoodsAnalysis.GetFullChannelsAnalysis(this.GOODS_NO, this.COLOR_ID, GlobalObject.UserID);
             }
             catch (Exception ex)
             {

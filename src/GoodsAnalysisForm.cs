@@ -325,10 +325,8 @@ namespace Torvoza.Eip
             {
                 if (sltGoodsNo.Text.Trim() != "")
                 {
-                    bool found = false;
-
                     // 检查货号是否存在
-                    found = CheckExistsGoodsNo();
+                    bool found = CheckExistsGoodsNo();
                     if (!found)
                     {
                         // 弹出货品选择窗体
@@ -385,8 +383,7 @@ namespace Torvoza.Eip
             }
 
             // 获取货号信息
-            DataTable dt_goods = null;
-            dt_goods = Torvoza.Fgs.Agent.Goods.Select(sltGoodsNo.Text, null, "");
+            DataTable dt_goods = Torvoza.Fgs.Agent.Goods.Select(sltGoodsNo.Text, null, "");
 
             if (dt_goods != null && dt_goods.Rows.Count > 0)
             {
@@ -446,12 +443,7 @@ namespace Torvoza.Eip
         /// <returns></returns>
         private bool CheckExistsGoodsNo()
         {
-            #region 内部变量
-            bool isExist = false;
-            #endregion
-            isExist = Torvoza.Fgs.Agent.Goods.IsExistByCustBrand("", GlobalObject.UserID, sltGoodsNo.Text);
-
-            return isExist;
+            return Torvoza.Fgs.Agent.Goods.IsExistByCustBrand("", GlobalObject.UserID, sltGoodsNo.Text);
         }
         #endregion
 

@@ -236,8 +236,7 @@ namespace Torvoza.Eip
         {
             try
             {
-                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetGoodsOverview(this._GoodsNo, this._ColorID,Torvoza.Common.GlobalObject.UserID);
-                e.Result = ds;
+                e.Result = Torvoza.Sorting.Agent.GoodsAnalysis.GetGoodsOverview(this._GoodsNo, this._ColorID,Torvoza.Common.GlobalObject.UserID);
             }
             catch (Exception ex)
             {
@@ -351,9 +350,7 @@ namespace Torvoza.Eip
                 if (pd != null)
                     url = pd.Url;
 
-                Image img = GenericCommon.GetPictureFromWebUrl(url);
-
-                e.Result = img;
+                e.Result = GenericCommon.GetPictureFromWebUrl(url);
             }
             catch (Exception)
             {

@@ -24,9 +24,8 @@ namespace Torvoza.Eip
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             // 显示异常信息
-            string caption = "Error";
             // The message is shown with the full exception text as detail.
-            ExceptionHelper.ShowMessage(e.Exception.Message, caption, e.Exception.ToString());
+            ExceptionHelper.ShowMessage(e.Exception.Message, "Error", e.Exception.ToString());
         }
     }
 }

@@ -146,12 +146,10 @@ namespace Torvoza.Eip
         {
             try
             {
-                var ds = Sorting.Agent.GoodsAnalysis.GetRelatedAnalysis(
+                e.Result = Sorting.Agent.GoodsAnalysis.GetRelatedAnalysis(
                     GoodsNo,
                     ColorID,
                     GlobalObject.UserID);
-
-                e.Result = ds;
             }
             catch (Exception ex)
             {

@@ -53,9 +53,7 @@ namespace Torvoza.Eip
         {
             try
             {
-                DataSet ds = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(GOODS_NO, COLOR_ID, queryBegin, queryEnd, Torvoza.Common.GlobalObject.UserID);
-
-                e.Result = ds;
+                e.Result = Torvoza.Sorting.Agent.GoodsAnalysis.GetSalesAnalysis(GOODS_NO, COLOR_ID, queryBegin, queryEnd, Torvoza.Common.GlobalObject.UserID);
             }
             catch (Exception ex)
             {
