@@ -107,7 +107,7 @@ namespace Torvoza.Eip
                     // rather than held in components.
                     if (page.Controls.Count > 0 && page.Controls[0] is BaseAnalysisView view)
                     {
-                        view?.Dispose();
+                        view.Dispose();
                     }
                 }
             }
