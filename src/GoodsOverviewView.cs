@@ -300,12 +300,11 @@ namespace Torvoza.Eip
             }
             // A null result means that no picture was found or that the load failed. In either
             // case the old picture is cleared and freed.
+            //先释放图片文件
+            if (picGoods.Image != null)
+                picGoods.Image.Dispose();
             if (e.Result != null)
             {
-                //先释放图片文件
-                if (picGoods.Image != null)
-                    picGoods.Image.Dispose();
-
                 Image img = (Image)e.Result;
                 //居中显示
                 float scale = Math.Min((float)this.picGoods.Width / img.Width, (float)this.picGoods.Height / img.Height);
@@ -321,8 +320,6 @@ namespace Torvoza.Eip
             }
             else
             {
-                if (picGoods.Image != null)
-                    picGoods.Image.Dispose();
                 this.picGoods.Image = null;
             }
         }
